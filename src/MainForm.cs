@@ -1548,10 +1548,9 @@ namespace Belnedex.LicenseSetting
         /// </summary>
         private void this_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The confirmation prompt appears only for a user-initiated close while DialogResult
-            // is still Cancel. Closes after a successful Next set DialogResult to OK first, so
-            // they skip it.
-            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult == DialogResult.Cancel &&
+            // The confirmation prompt appears for every user-initiated close. Closes after a
+            // successful Next set DialogResult to OK first, so they skip it.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK &&
                 this.ShowCloseMessage() == false)
             {
                 e.Cancel = true;
@@ -1565,8 +1564,13 @@ namespace Belnedex.LicenseSetting
         private void cancelButton_Click(object sender, System.EventArgs e)
         {
             // The Cancel button's designer DialogResult is Cancel, so this close goes through the
-            // confirmation in this_FormClosing.
-            this.Close();
+            // confirmation in this_FormClosing. Where setting that DialogResult has already closed
+            // the modal form and asked (as under Mono), a No has set it back to None, and the
+            // form stays open.
+            if (this.DialogResult != DialogResult.None)
+            {
+                this.Close();
+            }
         }
 
         /// <summary>

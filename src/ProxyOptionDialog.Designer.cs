@@ -150,7 +150,7 @@ namespace Belnedex.LicenseSetting
             this.MinimizeBox = false;
             this.Name = "ProxyOptionDialog";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "プロキシサーバー経由のアクセス設定";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1945,8 +1945,10 @@ namespace Belnedex.LicenseSetting
         {
             // The dialog is given the shared settings object, so any changes it makes are used by
             // the next server call without being copied back.
-            ProxyOptionDialog pod = new ProxyOptionDialog(this._proxyOptionAgrs);
-            pod.ShowDialog();
+            using (ProxyOptionDialog pod = new ProxyOptionDialog(this._proxyOptionAgrs))
+            {
+                pod.ShowDialog();
+            }
         }
 
         private void _trialAppUrlLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
